@@ -1,7 +1,7 @@
 using UnityEngine;
 
 public class CollisionAjouterStation : MonoBehaviour {
-	private Timer carburant;
+	public Timer carburant;
 	public AudioClip Bruitage;
 	public GameObject ReservoirXXL;
 

@@ -43,6 +43,7 @@ public class PauseGameMission : MonoBehaviour
         if (Time.timeScale == 1 && tim.timer != 0 && blason.idB != 9)
         {
             CanvasPause.SetActive(true) ;
+            Time.timeScale = 0 ;
             GameObject.FindGameObjectWithTag("Player").GetComponent<AudioSource>().Stop() ;
             
         }
@@ -57,6 +58,7 @@ public class PauseGameMission : MonoBehaviour
             if (Time.timeScale == 1)
             {
                 CanvasPause.SetActive(true) ;
+                Time.timeScale = 0 ;
                 GameObject.FindGameObjectWithTag("Player").GetComponent<AudioSource>().Stop() ;
             }
             else if (Time.timeScale == 0)

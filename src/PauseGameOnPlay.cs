@@ -38,6 +38,7 @@ public class PauseGameOnPlay : MonoBehaviour
         if (Time.timeScale == 1)
         {
             CanvasPause.SetActive(true) ;
+            Time.timeScale = 0 ;
             GameObject.FindGameObjectWithTag("Player").GetComponent<AudioSource>().Stop() ;
             
         }
@@ -47,11 +48,12 @@ public class PauseGameOnPlay : MonoBehaviour
     {
         if (Input.GetKeyDown(KeyCode.Escape))
         {
-            // Escape toggles the pause. At scale 1 it shows the canvas and stops the Player audio;
-            // at 0 it hides the canvas, restores time and replays that audio.
+            // Escape toggles the pause. At scale 1 it shows the canvas, freezes time and stops the
+            // Player audio; at 0 it hides the canvas, restores time and replays that audio.
             if (Time.timeScale == 1)
             {
                 CanvasPause.SetActive(true) ;
+                Time.timeScale = 0 ;
                 GameObject.FindGameObjectWithTag("Player").GetComponent<AudioSource>().Stop() ;
             }
             else if (Time.timeScale == 0)
