@@ -94,6 +94,6 @@ string Agir (string [] mots) {
 	if (point < 0)
 		return (null, "expected Type.member: " + texte);
 	string type = texte.Substring (0, point);
-	var script = Engine.Objects.Select (o => o.GetComponent<Component> ()?.GetComponent (type)).FirstOrDefault (c => c != null);
+	var script = Engine.Objects.Select (o => o.GetComponent (type)).FirstOrDefault (c => c != null);
 	return script == null ? (null, "no script " + type + " in this scene") : (script, texte.Substring (point + 1));
 }

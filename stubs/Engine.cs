@@ -17,7 +17,7 @@ namespace UnityEngine
 	{
 		/// <summary>Prints each change, led by the game time; the host turns it on, tests leave it off.</summary>
 		public static bool verbose;
-		public static double time;
+		internal static double time;
 
 		internal static readonly List<GameObject> objects = new List<GameObject>();
 		internal static readonly List<MonoBehaviour> scripts = new List<MonoBehaviour>();

@@ -55,6 +55,8 @@ namespace UnityEngine
 
 		public Component GetComponent(Type type) => components.FirstOrDefault(type.IsInstanceOfType);
 
+		public Component GetComponent(string type) => components.FirstOrDefault(c => c.GetType().Name == type);
+
 		public static GameObject FindGameObjectWithTag(string tag) =>
 			Engine.objects.FirstOrDefault(o => o.active && o.tag == tag);
 	}
@@ -69,7 +71,7 @@ namespace UnityEngine
 
 		public Component GetComponent(Type type) => gameObject.GetComponent(type);
 
-		public Component GetComponent(string type) => gameObject.components.FirstOrDefault(c => c.GetType().Name == type);
+		public Component GetComponent(string type) => gameObject.GetComponent(type);
 	}
 
 	public class Behaviour : Component
