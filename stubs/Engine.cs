@@ -37,7 +37,6 @@ namespace UnityEngine
 			frame++;
 			Time.deltaTime = seconds * Time.timeScale;
 			time += Time.deltaTime;
-			Input.down.Clear();
 			Input.down.UnionWith(pressed);
 			pressed.Clear();
 			foreach (var s in Running().Where(s => !s.started))
@@ -45,8 +44,10 @@ namespace UnityEngine
 				s.started = true;
 				Send(s, "Start");
 			}
-			foreach (var (a, b) in touches.ToList())
-				SendTouch(a, b, "OnTriggerStay");
+			// Physics steps follow the scaled time, so nothing stays in touch while paused.
+			if (Time.deltaTime > 0)
+				foreach (var (a, b) in touches.ToList())
+					SendTouch(a, b, "OnTriggerStay");
 			foreach (var s in Running().Where(s => s.started))
 				Send(s, "Update");
 			foreach (var r in routines.ToList())
