@@ -8,7 +8,6 @@ namespace UnityEngine.SceneManagement
 	public struct Scene
 	{
 		public int buildIndex { get; internal set; }
-		public string name { get; internal set; }
 	}
 
 	public static class SceneManager
@@ -23,7 +22,7 @@ namespace UnityEngine.SceneManagement
 		public static void LoadScene(int sceneBuildIndex)
 		{
 			var (name, layout) = scenes[sceneBuildIndex];
-			active = new Scene { buildIndex = sceneBuildIndex, name = name };
+			active = new Scene { buildIndex = sceneBuildIndex };
 			Engine.Trace("scene " + name + " loaded");
 			Engine.Clear(layout);
 		}
