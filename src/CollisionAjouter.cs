@@ -20,8 +20,9 @@ public class CollisionAjouter : MonoBehaviour {
 			plus25.SetActive(true);
 			GetComponent<AudioSource>().clip = Bruitage;
 			GetComponent<AudioSource>().Play ();
-			// The wait only delays the end of the coroutine; the time is already added.
+			// The label shows for the wait; the time is already added.
 			yield return new WaitForSeconds (0.5f);
+			plus25.SetActive(false);
 		}
 	}
 }

@@ -228,9 +228,9 @@ public class MenuStart : MonoBehaviour
                     this.GetComponent<AudioSource>().Play() ;
                 }
 
-                // Ordered before the depth-0 check, so a press that lands on 1 with a sub-panel
-                // open closes it and does not also pause.
-                if (activeNiv == x && fenetre == 1)
+                // Ordered before the depth-0 check, so a press with a sub-panel open closes it,
+                // back at depth 1, and does not also pause.
+                if (activeNiv == x && fenetre <= 1)
                 {
                     fenetre = 1 ;
 

@@ -58,6 +58,11 @@ public class TestsMenu : Partie {
 		Assert.False (Visible ("SelectCar") || Visible ("Reglage") || Visible ("Remerciement"));
 		Assert.Equal ("MusiquePrincipale", Son ("MainCamera").clip.name);
 		Assert.True (Son ("MainCamera").isPlaying);
+
+		menu.REGLAGE ();
+		Echap ();
+		Assert.False (Visible ("Reglage") || Visible ("CanvasPause"));
+		Assert.Equal (1, menu.fenetre);
 	}
 
 	[Fact]
