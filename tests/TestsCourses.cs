@@ -5,7 +5,7 @@ using Xunit;
 public class TestsCourses : Partie {
 
 	[Fact]
-	public void Job09_PrendreTempsStationEtSpawn () {
+	public void PrendreTempsStationEtSpawn () {
 		Charger ("carburant");
 		var horloge = Script<Timer> ();
 		float avant = horloge.timer;
@@ -31,7 +31,7 @@ public class TestsCourses : Partie {
 	}
 
 	[Fact]
-	public void Job10_CarburantPiecesCrashEtNgui () {
+	public void CarburantPiecesCrashEtNgui () {
 		Charger ("carburant");
 		var horloge = Script<Timer> ();
 		float avant = horloge.timer;
@@ -61,7 +61,7 @@ public class TestsCourses : Partie {
 	}
 
 	[Fact]
-	public void Job11_CourseAuxTours () {
+	public void CourseAuxTours () {
 		Charger ("course");
 		var arrivee = Script<Arrivee> ();
 		Assert.Equal (2, arrivee.nbreTourPrGagner);
@@ -92,7 +92,7 @@ public class TestsCourses : Partie {
 	}
 
 	[Fact]
-	public void Job12_Duel () {
+	public void Duel () {
 		PlayerPrefs.SetInt ("dif", 2);
 		Charger ("duel");
 		var duel = Script<Duel> ();
@@ -109,7 +109,7 @@ public class TestsCourses : Partie {
 	}
 
 	[Fact]
-	public void Job14_PauseEnJeu () {
+	public void PauseEnJeu () {
 		Charger ("course");
 		var pause = Script<PauseGameOnPlay> ();
 		Son ("Player").Play ();

@@ -5,7 +5,7 @@ using Xunit;
 public class TestsMenu : Partie {
 
 	[Fact]
-	public void Job01_ProfondeurEtPause () {
+	public void ProfondeurEtPause () {
 		Charger ("menu");
 		var menu = Script<MenuStart> ();
 		menu.SELECTION ();
@@ -34,7 +34,7 @@ public class TestsMenu : Partie {
 	}
 
 	[Fact]
-	public void Job02_SousPanneaux () {
+	public void SousPanneaux () {
 		Charger ("menu");
 		var menu = Script<MenuStart> ();
 		menu.REGLAGE ();
@@ -79,7 +79,7 @@ public class TestsMenu : Partie {
 	}
 
 	[Fact]
-	public void Job03_CadenasEtRepli () {
+	public void CadenasEtRepli () {
 		PlayerPrefs.SetInt ("pointTotalCumule", 800);
 		PlayerPrefs.SetInt ("num.lotV", 3);
 		Charger ("menu");
@@ -92,7 +92,7 @@ public class TestsMenu : Partie {
 	}
 
 	[Fact]
-	public void Job04_Difficulte () {
+	public void Difficulte () {
 		Charger ("menu");
 		Script<Dif_Normal> ().NORMAL ();
 		Attendre (Scenes.image);
@@ -105,7 +105,7 @@ public class TestsMenu : Partie {
 	}
 
 	[Fact]
-	public void Job05_Commandes () {
+	public void Commandes () {
 		Charger ("menu");
 		Assert.True (Visible ("CommandeGyro"));
 		Assert.False (Visible ("CommandeTactile"));
@@ -118,7 +118,7 @@ public class TestsMenu : Partie {
 	}
 
 	[Fact]
-	public void Job06_DeblocageDesNiveaux () {
+	public void DeblocageDesNiveaux () {
 		Charger ("menu");
 		Assert.True (Visible ("Cle2"));
 		Assert.False (Objet ("BoutonNiveau2").GetComponent<Button> ().interactable);
@@ -137,7 +137,7 @@ public class TestsMenu : Partie {
 	}
 
 	[Fact]
-	public void Job16_LienDeLaPage () {
+	public void LienDeLaPage () {
 		Charger ("menu");
 		Script<Facebook> ().FACEBOOK ();
 		Assert.Equal ("https://www.facebook.com/examplegamepage/?ref=hl", Application.openedURL);

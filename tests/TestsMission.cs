@@ -10,7 +10,7 @@ public class TestsMission : Partie {
 	}
 
 	[Fact]
-	public void Job07_LesNeufBlasonsDansLOrdre () {
+	public void LesNeufBlasonsDansLOrdre () {
 		Charger ("mission");
 		for (int i = 1; i <= 8; i++) {
 			Toucher ("PlayerAdd", "G" + i);
@@ -60,7 +60,7 @@ public class TestsMission : Partie {
 	}
 
 	[Fact]
-	public void Job08_DecompteDuDepart () {
+	public void DecompteDuDepart () {
 		Charger ("mission");
 		var rb = Objet ("Player").GetComponent<Rigidbody> ();
 		var horloge = Script<Timer> ();
@@ -77,7 +77,7 @@ public class TestsMission : Partie {
 	}
 
 	[Fact]
-	public void Job09_BonusEtEnnemisDeLaMission () {
+	public void BonusEtEnnemisDeLaMission () {
 		Charger ("mission");
 		var horloge = Script<Timer> ();
 		Toucher ("PlayerAdd", "TimerAdd");
@@ -104,7 +104,7 @@ public class TestsMission : Partie {
 	}
 
 	[Fact]
-	public void Job13_AidesDeLIA () {
+	public void AidesDeLIA () {
 		foreach (var scene in new [] { "mission", "duel" }) {
 			Charger (scene);
 			var rb = Objet ("Ennemi").GetComponent<Rigidbody> ();
@@ -135,7 +135,7 @@ public class TestsMission : Partie {
 	}
 
 	[Fact]
-	public void Job15_Didacticiel () {
+	public void Didacticiel () {
 		Charger ("mission");
 		var didacticiel = Script<Didacticiel> ();
 		var anim = Objet ("Didacticiel").GetComponent<Animator> ();
