@@ -190,8 +190,6 @@ public class MenuStart : MonoBehaviour
 
     public void Update()
     {
-    	bool x = true ;
-
     	// RETOUR can push the counter below zero. Clamping keeps the depth-0 pause check
     	// reachable.
     	if (fenetre <= 0) 
@@ -230,7 +228,7 @@ public class MenuStart : MonoBehaviour
 
                 // Ordered before the depth-0 check, so a press with a sub-panel open closes it,
                 // back at depth 1, and does not also pause.
-                if (activeNiv == x && fenetre <= 1)
+                if (activeNiv == true && fenetre <= 1)
                 {
                     fenetre = 1 ;
 
