@@ -36,7 +36,6 @@ public class Blasons : MonoBehaviour
     public AudioClip[] sonOk;
     public AudioClip sonNo;
 
-    private Timer activGO;
     private Timer tim;
 
     public ActivBoutonNiveau act;
@@ -46,9 +45,8 @@ public class Blasons : MonoBehaviour
     {
         idB = 0;
 
-        // Both fields take the Timer on the object tagged "Menu", so they point to the same
-        // component. Start fails if no object has that tag or it has no Timer.
-        activGO = GameObject.FindGameObjectWithTag("Menu").GetComponent<Timer>();
+        // Takes the Timer on the object tagged "Menu". Start fails if no object has that tag or it
+        // has no Timer.
 		tim = GameObject.FindGameObjectWithTag("Menu").GetComponent<Timer>();
 
         // The counter label is refreshed here and at the end of each trigger, never while a
@@ -319,7 +317,7 @@ public class Blasons : MonoBehaviour
         {
 			// The timer is stopped before the first wait, so the countdown cannot reach its end
 			// during the win sequence below.
-			activGO.timerOn = false;
+			tim.timerOn = false;
 			// The game-over panel is hidden at the moment of winning, before any delay.
 			gameOver.SetActive(false);
 			// nzeng picks which level to unlock: NIVEAU_2 when it is set, NIVEAU_3 otherwise.
