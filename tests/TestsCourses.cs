@@ -92,7 +92,7 @@ public class TestsCourses : Partie {
 	}
 
 	[Fact]
-	public void Duel () {
+	public void LeDuel () {
 		PlayerPrefs.SetInt ("dif", 2);
 		Charger ("duel");
 		var duel = Script<Duel> ();

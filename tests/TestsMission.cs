@@ -135,7 +135,7 @@ public class TestsMission : Partie {
 	}
 
 	[Fact]
-	public void Didacticiel () {
+	public void LeDidacticiel () {
 		Charger ("mission");
 		var didacticiel = Script<Didacticiel> ();
 		var anim = Objet ("Didacticiel").GetComponent<Animator> ();
